@@ -391,10 +391,10 @@ namespace LANNOLOR.UA.Gui
                 this.checkBox2DInlcude.Checked = true;
             }
             this.textBox2DFilepath.Text = Pfs.m_2DFilePath;
-            this.dataGridView2D.Rows[0].Cells[1].Value = Pfs.m_2DTL;
-            this.dataGridView2D.Rows[1].Cells[1].Value = Pfs.m_2DSEL;
-            this.dataGridView2D.Rows[2].Cells[1].Value = Pfs.m_2DTLOverall;
-            this.dataGridView2D.Rows[3].Cells[1].Value = Pfs.m_2DSELOverall;
+            this.dataGridView2D.Rows[0].Cells[1].Value = Pfs.m_2DTL == 1;
+            this.dataGridView2D.Rows[1].Cells[1].Value = Pfs.m_2DSEL == 1;
+            this.dataGridView2D.Rows[2].Cells[1].Value = Pfs.m_2DTLOverall == 1;
+            this.dataGridView2D.Rows[3].Cells[1].Value = Pfs.m_2DSELOverall == 1;
             if (Pfs.m_2DDelteValueSeabed == 0)
             {
                 this.checkBox2Ddelete.Checked = false;
@@ -413,11 +413,11 @@ namespace LANNOLOR.UA.Gui
                 this.checkBox1DInclude.Checked = true;
             }
             this.textBox1DFilepath.Text = Pfs.m_1DFilePath;
-            this.dataGridView1D.Rows[0].Cells[1].Value = Pfs.m_1DTL;
-            this.dataGridView1D.Rows[1].Cells[1].Value = Pfs.m_1DSEL;
-            this.dataGridView1D.Rows[2].Cells[1].Value = Pfs.m_1DTLOverall;
-            this.dataGridView1D.Rows[3].Cells[1].Value = Pfs.m_1DDepthTLOverall;
-            this.dataGridView1D.Rows[4].Cells[1].Value = Pfs.m_1DSELOverall;
+            this.dataGridView1D.Rows[0].Cells[1].Value = Pfs.m_1DTL == 1;
+            this.dataGridView1D.Rows[1].Cells[1].Value = Pfs.m_1DSEL == 1;
+            this.dataGridView1D.Rows[2].Cells[1].Value = Pfs.m_1DTLOverall == 1;
+            this.dataGridView1D.Rows[3].Cells[1].Value = Pfs.m_1DDepthTLOverall == 1;
+            this.dataGridView1D.Rows[4].Cells[1].Value = Pfs.m_1DSELOverall == 1;
 
             EnableControls();
         }
@@ -568,7 +568,7 @@ namespace LANNOLOR.UA.Gui
                 checkState = !checkState;
                 if (!checkState)
                 {
-                    cell.Value = 0;
+                    cell.Value = false;
                     if (Pfs.m_2DTL != 0)
                     {
                         Pfs.m_2DTL = 0;
@@ -577,7 +577,7 @@ namespace LANNOLOR.UA.Gui
                 }
                 else
                 {
-                    cell.Value = 1;
+                    cell.Value = true;
                     if (Pfs.m_2DTL != 1)
                     {
                         Pfs.m_2DTL = 1;
@@ -592,7 +592,7 @@ namespace LANNOLOR.UA.Gui
                 checkState = !checkState;
                 if (!checkState)
                 {
-                    cell.Value = 0;
+                    cell.Value = false;
                     if (Pfs.m_2DSEL != 0)
                     {
                         Pfs.m_2DSEL = 0;
@@ -601,7 +601,7 @@ namespace LANNOLOR.UA.Gui
                 }
                 else
                 {
-                    cell.Value = 1;
+                    cell.Value = true;
                     if (Pfs.m_2DSEL != 1)
                     {
                         Pfs.m_2DSEL = 1;
@@ -616,7 +616,7 @@ namespace LANNOLOR.UA.Gui
                 checkState = !checkState;
                 if (!checkState)
                 {
-                    cell.Value = 0;
+                    cell.Value = false;
                     if (Pfs.m_2DTLOverall != 0)
                     {
                         Pfs.m_2DTLOverall = 0;
@@ -625,7 +625,7 @@ namespace LANNOLOR.UA.Gui
                 }
                 else
                 {
-                    cell.Value = 1;
+                    cell.Value = true;
                     if (Pfs.m_2DTLOverall != 1)
                     {
                         Pfs.m_2DTLOverall = 1;
@@ -640,7 +640,7 @@ namespace LANNOLOR.UA.Gui
                 checkState = !checkState;
                 if (!checkState)
                 {
-                    cell.Value = 0;
+                    cell.Value = false;
                     if (Pfs.m_2DSELOverall != 0)
                     {
                         Pfs.m_2DSELOverall = 0;
@@ -649,7 +649,7 @@ namespace LANNOLOR.UA.Gui
                 }
                 else
                 {
-                    cell.Value = 1;
+                    cell.Value = true;
                     if (Pfs.m_2DSELOverall != 1)
                     {
                         Pfs.m_2DSELOverall = 1;
@@ -674,7 +674,7 @@ namespace LANNOLOR.UA.Gui
                 checkState = !checkState;
                 if (!checkState)
                 {
-                    cell.Value = 0;
+                    cell.Value = false;
                     if (Pfs.m_1DTL != 0)
                     {
                         Pfs.m_1DTL = 0;
@@ -683,7 +683,7 @@ namespace LANNOLOR.UA.Gui
                 }
                 else
                 {
-                    cell.Value = 1;
+                    cell.Value = true;
                     if (Pfs.m_1DTL != 1)
                     {
                         Pfs.m_1DTL = 1;
@@ -698,7 +698,7 @@ namespace LANNOLOR.UA.Gui
                 checkState = !checkState;
                 if (!checkState)
                 {
-                    cell.Value = 0;
+                    cell.Value = false;
                     if (Pfs.m_1DSEL != 0)
                     {
                         Pfs.m_1DSEL = 0;
@@ -707,7 +707,7 @@ namespace LANNOLOR.UA.Gui
                 }
                 else
                 {
-                    cell.Value = 1;
+                    cell.Value = true;
                     if (Pfs.m_1DSEL != 1)
                     {
                         Pfs.m_1DSEL = 1;
@@ -722,7 +722,7 @@ namespace LANNOLOR.UA.Gui
                 checkState = !checkState;
                 if (!checkState)
                 {
-                    cell.Value = 0;
+                    cell.Value = false;
                     if (Pfs.m_1DTLOverall != 0)
                     {
                         Pfs.m_1DTLOverall = 0;
@@ -731,7 +731,7 @@ namespace LANNOLOR.UA.Gui
                 }
                 else
                 {
-                    cell.Value = 1;
+                    cell.Value = true;
                     if (Pfs.m_1DTLOverall != 1)
                     {
                         Pfs.m_1DTLOverall = 1;
@@ -746,7 +746,7 @@ namespace LANNOLOR.UA.Gui
                 checkState = !checkState;
                 if (!checkState)
                 {
-                    cell.Value = 0;
+                    cell.Value = false;
                     if (Pfs.m_1DDepthTLOverall != 0)
                     {
                         Pfs.m_1DDepthTLOverall = 0;
@@ -755,7 +755,7 @@ namespace LANNOLOR.UA.Gui
                 }
                 else
                 {
-                    cell.Value = 1;
+                    cell.Value = true;
                     if (Pfs.m_1DDepthTLOverall != 1)
                     {
                         Pfs.m_1DDepthTLOverall = 1;
@@ -770,7 +770,7 @@ namespace LANNOLOR.UA.Gui
                 checkState = !checkState;
                 if (!checkState)
                 {
-                    cell.Value = 0;
+                    cell.Value = false;
                     if (Pfs.m_1DSELOverall != 0)
                     {
                         Pfs.m_1DSELOverall = 0;
@@ -779,7 +779,7 @@ namespace LANNOLOR.UA.Gui
                 }
                 else
                 {
-                    cell.Value = 1;
+                    cell.Value = true;
                     if (Pfs.m_1DSELOverall != 1)
                     {
                         Pfs.m_1DSELOverall = 1;

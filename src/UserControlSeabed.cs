@@ -171,6 +171,8 @@ namespace LANNOLOR.UA.Gui
             }
 
             dataGridViewSeabed.ClearSelection();
+            // Mono sizes AllCells columns only when columns change, not when values are set.
+            dataGridViewSeabed.AutoResizeColumns();
 
             // The tree and error list are refreshed so they reflect the rebuilt list and its
             // count.

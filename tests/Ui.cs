@@ -73,6 +73,15 @@ public sealed class Ui : IDisposable
     }
 
     /// <summary>
+    /// Clicks the control as the mouse does; setting a CheckBox's Checked raises no
+    /// CheckStateChanged under Mono, a click does
+    /// </summary>
+    public static void Click(Control control)
+    {
+        typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { System.EventArgs.Empty });
+    }
+
+    /// <summary>
     /// Raises a grid's CellContentClick, as a click on the cell's content does
     /// </summary>
     public static void ClickCell(DataGridView grid, int column, int row)
