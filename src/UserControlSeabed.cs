@@ -156,10 +156,10 @@ namespace LANNOLOR.UA.Gui
             for (int i = 0; i < Pfs.Count; i++)
             {
                 dataGridViewSeabed[i + 1, 0].Value = Pfs[i].m_LayerName;
-                dataGridViewSeabed[i + 1, 1].Value = Pfs[i].m_LayerThickness;
-                dataGridViewSeabed[i + 1, 2].Value = Pfs[i].m_Density;
-                dataGridViewSeabed[i + 1, 3].Value = Pfs[i].m_CompressWaveSpeed;
-                dataGridViewSeabed[i + 1, 4].Value = Pfs[i].m_CompressAttenuation;
+                dataGridViewSeabed[i + 1, 1].Value = Pfs[i].m_LayerThickness.ToString();
+                dataGridViewSeabed[i + 1, 2].Value = Pfs[i].m_Density.ToString();
+                dataGridViewSeabed[i + 1, 3].Value = Pfs[i].m_CompressWaveSpeed.ToString();
+                dataGridViewSeabed[i + 1, 4].Value = Pfs[i].m_CompressAttenuation.ToString();
             }
 
 
@@ -278,10 +278,10 @@ namespace LANNOLOR.UA.Gui
                 // Only the new columns are filled, with whatever values a fresh SeabedItemPfs
                 // holds.
                 dataGridViewSeabed[i+1, 0].Value = Pfs[i].m_LayerName;
-                dataGridViewSeabed[i+1, 1].Value = Pfs[i].m_LayerThickness;
-                dataGridViewSeabed[i+1, 2].Value = Pfs[i].m_Density;
-                dataGridViewSeabed[i+1, 3].Value = Pfs[i].m_CompressWaveSpeed;
-                dataGridViewSeabed[i+1, 4].Value = Pfs[i].m_CompressAttenuation;
+                dataGridViewSeabed[i+1, 1].Value = Pfs[i].m_LayerThickness.ToString();
+                dataGridViewSeabed[i+1, 2].Value = Pfs[i].m_Density.ToString();
+                dataGridViewSeabed[i+1, 3].Value = Pfs[i].m_CompressWaveSpeed.ToString();
+                dataGridViewSeabed[i+1, 4].Value = Pfs[i].m_CompressAttenuation.ToString();
             }
         }
 
@@ -335,7 +335,7 @@ namespace LANNOLOR.UA.Gui
                         {
                             // Text that does not parse is replaced by the stored thickness, so the
                             // cell goes back to the list's value.
-                            dataGridViewSeabed[e.ColumnIndex, 1].Value = Pfs[e.ColumnIndex - 1].m_LayerThickness;
+                            dataGridViewSeabed[e.ColumnIndex, 1].Value = Pfs[e.ColumnIndex - 1].m_LayerThickness.ToString();
                         }
                         break;
                     // Rows 2 to 4 repeat the thickness pattern for density, compressional wave
@@ -354,7 +354,7 @@ namespace LANNOLOR.UA.Gui
                         }
                         else
                         {
-                            dataGridViewSeabed[e.ColumnIndex, 2].Value = Pfs[e.ColumnIndex - 1].m_Density;
+                            dataGridViewSeabed[e.ColumnIndex, 2].Value = Pfs[e.ColumnIndex - 1].m_Density.ToString();
                         }
                         break;
                     case 3:
@@ -371,7 +371,7 @@ namespace LANNOLOR.UA.Gui
                         }
                         else
                         {
-                            dataGridViewSeabed[e.ColumnIndex, 3].Value = Pfs[e.ColumnIndex - 1].m_CompressWaveSpeed;
+                            dataGridViewSeabed[e.ColumnIndex, 3].Value = Pfs[e.ColumnIndex - 1].m_CompressWaveSpeed.ToString();
                         }
                         break;
                     case 4:
@@ -388,7 +388,7 @@ namespace LANNOLOR.UA.Gui
                         }
                         else
                         {
-                            dataGridViewSeabed[e.ColumnIndex, 4].Value = Pfs[e.ColumnIndex - 1].m_CompressAttenuation;
+                            dataGridViewSeabed[e.ColumnIndex, 4].Value = Pfs[e.ColumnIndex - 1].m_CompressAttenuation.ToString();
                         }
                         break;
                 }

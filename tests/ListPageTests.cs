@@ -15,7 +15,7 @@ public class ListPageTests
         grid.CurrentCell = grid[column, row];
         grid.BeginEdit(true);
         grid.EditingControl.Text = text;
-        grid.EndEdit();
+        Assert.True(grid.EndEdit());
     }
 
     /// <summary>
@@ -75,11 +75,11 @@ public class ListPageTests
             Assert.Equal(2, pfs.Count);
             Assert.Same(first, pfs[0]);
             Assert.Equal(new[] { "items", "Layer1", "Layer2", "Unit" }, grid.Columns.Cast<DataGridViewColumn>().Select(c => c.Name));
-            Assert.Equal(2000.0, grid[2, 2].Value);
+            Assert.Equal("2000", grid[2, 2].Value);
             Assert.Equal("Seabed(2)", ui.Form.Controller.LannolorSeWorkspaceTreeview.Nodes[5].Text);
 
             EditCell(grid, 1, 3, "fast");
-            Assert.Equal(1650.0, grid[1, 3].Value);
+            Assert.Equal("1650", grid[1, 3].Value);
             Assert.Equal(1650, pfs[0].m_CompressWaveSpeed);
         }
     }
