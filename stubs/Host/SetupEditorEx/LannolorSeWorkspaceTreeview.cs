@@ -24,7 +24,6 @@ namespace LANNOLOR.SetupEditorEx.Gui
             this.root = root;
             HideSelection = false;
             SetData();
-            ExpandAll();
         }
 
         /// <summary>
