@@ -214,8 +214,8 @@ public class ListPageTests
             for (int i = 0; i < topics.Length; i++)
             {
                 ui.Show<UAControlBase>(sections[i]);
-                Message f1 = Message.Create(ui.Form.Handle, 0x100, (System.IntPtr)Keys.F1, System.IntPtr.Zero);
-                ui.Form.PreProcessMessage(ref f1);
+                Message f1 = Message.Create(System.IntPtr.Zero, 0x100, (System.IntPtr)Keys.F1, System.IntPtr.Zero);
+                Application.FilterMessage(ref f1);
                 Assert.Equal("Help topic " + topics[i], ((StatusStrip)ui.Form.Controls["statusStrip"]).Items[0].Text);
             }
         }

@@ -18,8 +18,9 @@ namespace LANNOLOR.UA.Start
     /// <summary>
     /// The host's main window
     /// </summary>
-    public class MainForm : Form
+    public class MainForm : Form, IMessageFilter
     {
+        private const int WM_KEYDOWN = 0x100;
         private readonly Dictionary<LannolorSePfsBase, UAControlBase> pages = new Dictionary<LannolorSePfsBase, UAControlBase>();
         private SplitContainer splitContainer;
         private LannolorSeWorkspaceTreeview treeView;
@@ -36,6 +37,7 @@ namespace LANNOLOR.UA.Start
             Controller.delegateMethod = OnModified;
             OnModified();
             treeView.SelectedPfs = Controller.Root.Sections[0];
+            Application.AddMessageFilter(this);
         }
 
         /// <summary>
@@ -48,10 +50,17 @@ namespace LANNOLOR.UA.Start
         /// </summary>
         public UAControlBase ShownPage { get; private set; }
 
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        /// <summary>
+        /// Shows the shown page's help topic on F1 for the whole application, whatever holds the
+        /// focus; F1 meant for another window, such as a dialog, is left to it
+        /// </summary>
+        public bool PreFilterMessage(ref Message m)
         {
-            if (keyData != Keys.F1)
-                return base.ProcessCmdKey(ref msg, keyData);
+            if (m.Msg != WM_KEYDOWN || ((Keys)(int)m.WParam | ModifierKeys) != Keys.F1)
+                return false;
+            Control target = Control.FromChildHandle(m.HWnd);
+            if (target != null && target.FindForm() != this)
+                return false;
 
             int helpID = -1;
             if (ShownPage != null && ((IHelpProvider)ShownPage).GetHelpID(ShownPage, ref helpID))
@@ -59,6 +68,13 @@ namespace LANNOLOR.UA.Start
             else
                 statusLabel.Text = "No help topic";
             return true;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                Application.RemoveMessageFilter(this);
+            base.Dispose(disposing);
         }
 
         private void OnModified()
