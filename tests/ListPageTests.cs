@@ -211,12 +211,14 @@ public class ListPageTests
             Ui.Find<Button>(ui.Show<UserControlOutputs>(outputs), "buttonNew").PerformClick();
             int[] topics = { 600, 700, 900, 1000, 1100, 1200, 1300, 1400 };
             var sections = ui.Root.Sections.Concat(outputs).ToArray();
+            UAControlBase before = null;
             for (int i = 0; i < topics.Length; i++)
             {
-                ui.Show<UAControlBase>(sections[i]);
-                Message f1 = Message.Create(System.IntPtr.Zero, 0x100, (System.IntPtr)Keys.F1, System.IntPtr.Zero);
+                UAControlBase page = ui.Show<UAControlBase>(sections[i]);
+                Message f1 = Message.Create(before == null ? System.IntPtr.Zero : before.Handle, 0x100, (System.IntPtr)Keys.F1, System.IntPtr.Zero);
                 Application.FilterMessage(ref f1);
                 Assert.Equal("Help topic " + topics[i], ((StatusStrip)ui.Form.Controls["statusStrip"]).Items[0].Text);
+                before = page;
             }
         }
     }

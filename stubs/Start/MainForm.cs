@@ -52,14 +52,15 @@ namespace LANNOLOR.UA.Start
 
         /// <summary>
         /// Shows the shown page's help topic on F1 for the whole application, whatever holds the
-        /// focus; F1 meant for another window, such as a dialog, is left to it
+        /// focus; F1 meant for another form, such as a dialog, is left to it, while a control on no
+        /// form, such as a page taken out of the window, counts as the main window's
         /// </summary>
         public bool PreFilterMessage(ref Message m)
         {
             if (m.Msg != WM_KEYDOWN || ((Keys)(int)m.WParam | ModifierKeys) != Keys.F1)
                 return false;
             Control target = Control.FromChildHandle(m.HWnd);
-            if (target != null && target.FindForm() != this)
+            if (target != null && target.FindForm() != null && target.FindForm() != this)
                 return false;
 
             int helpID = -1;
