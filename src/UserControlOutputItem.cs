@@ -535,6 +535,7 @@ namespace LANNOLOR.UA.Gui
                 Controller.delegateMethod();	//表单的文件名更新；
                 Controller.Syncer.RunSynced("OutputItem.All", this, Pfs);
             }
+            openFileDiaglog.Dispose();
         }
 
         private void button1DOpen_Click(object sender, System.EventArgs e)
@@ -556,11 +557,14 @@ namespace LANNOLOR.UA.Gui
                 Controller.delegateMethod();	//表单的文件名更新；
                 Controller.Syncer.RunSynced("OutputItem.All", this, Pfs);
             }
+            openFileDiaglog.Dispose();
         }
 
         private void dataGridView2D_CellContentClick(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
         {
             Boolean flag = false;
+            if (e.ColumnIndex != dataGridView2D.Columns["Include"].Index)
+                return;
             if (e.RowIndex == 0)
             {
                 var cell = (DataGridViewCheckBoxCell)(dataGridView2D.Rows[0].Cells["Include"]);
@@ -667,6 +671,8 @@ namespace LANNOLOR.UA.Gui
         private void dataGridView1D_CellContentClick(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
         {
             Boolean flag = false;
+            if (e.ColumnIndex != dataGridView1D.Columns["IncludeLine"].Index)
+                return;
             if (e.RowIndex == 0)
             {
                 var cell = (DataGridViewCheckBoxCell)(dataGridView1D.Rows[0].Cells["IncludeLine"]);

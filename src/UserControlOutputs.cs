@@ -2,6 +2,7 @@ namespace LANNOLOR.UA.Gui
 {
     using System;
     using System.ComponentModel;
+    using System.Linq;
     using System.Windows.Forms;
     using LANNOLOR.UA.Data;
     using LANNOLOR.SetupEditorEx.Data;
@@ -114,7 +115,12 @@ namespace LANNOLOR.UA.Gui
         private void buttonNew_Click(object sender, EventArgs e)
         {
             var newOuptut = new OutputItemPfs(this.Controller.Root);
-            newOuptut.OutputNo = (this.dataGridViewOutputMain.Rows.Count + 1).ToString();
+            int outputNo = this.dataGridViewOutputMain.Rows.Count + 1;
+            while (this.Pfs.Any(output => output.OutputNo == outputNo.ToString()))
+            {
+                outputNo++;
+            }
+            newOuptut.OutputNo = outputNo.ToString();
             newOuptut.Name = "Output_" + newOuptut.OutputNo;
             newOuptut.Include = true;
             newOuptut.SetTitle(0, newOuptut.Name);

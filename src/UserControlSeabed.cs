@@ -81,7 +81,9 @@ namespace LANNOLOR.UA.Gui
             
             // Assigning the spinner raises ValueChanged only when the value differs, and the
             // handler then computes a change of zero, so it refreshes visibility and title without
-            // adding or removing layers.
+            // adding or removing layers. A list with no layers lowers the minimum to 0 first.
+            if (Pfs.Count < numericUpDownSeabed.Minimum)
+                numericUpDownSeabed.Minimum = Pfs.Count;
             numericUpDownSeabed.Value = Pfs.Count;
 
             // Columns are cleared and the data source detached so the grid is built from scratch

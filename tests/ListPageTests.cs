@@ -39,8 +39,11 @@ public class ListPageTests
         using (Ui ui = new Ui())
         {
             SeabedListPfs pfs = ui.Section<SeabedListPfs>();
+            pfs.RemoveAt(0);
             UserControlSeabed page = ui.Show<UserControlSeabed>(pfs);
             DataGridView grid = Ui.Find<DataGridView>(page, "dataGridViewSeabed");
+            Assert.Equal(0, Ui.Find<NumericUpDown>(page, "numericUpDownSeabed").Value);
+            Assert.False(grid.Columns["items"].Visible);
 
             Ui.Find<NumericUpDown>(page, "numericUpDownSeabed").Value = 3;
             Assert.Equal(3, pfs.Count);
@@ -117,10 +120,12 @@ public class ListPageTests
             Ui.Find<Button>(page, "buttonDelete").PerformClick();
             Assert.Equal(new[] { "Far" }, pfs.Select(o => o.Name));
             Assert.Equal(new[] { "Far" }, TreeChildren(ui, 6));
+            Ui.Find<Button>(page, "buttonNew").PerformClick();
+            Assert.Equal(new[] { "2", "3" }, pfs.Select(o => o.OutputNo));
 
             Ui.ClickCell(grid, 5, 0);
             UserControlOutputItem item = Assert.IsType<UserControlOutputItem>(ui.Form.ShownPage);
-            Assert.Same(pfs.Single(), item.Pfs);
+            Assert.Same(pfs.First(), item.Pfs);
             Assert.Equal("Far", Ui.Title(item));
         }
     }
@@ -191,6 +196,10 @@ public class ListPageTests
             Ui.ClickCell(grid, 1, 0);
             Assert.Equal(1, pfs.m_2DTL);
             Assert.Equal(true, grid[1, 0].Value);
+            Ui.ClickCell(grid, 0, 0);
+            Assert.Equal(1, pfs.m_2DTL);
+            Ui.ClickCell(Ui.Find<DataGridView>(page, "dataGridView1D"), 0, 0);
+            Assert.Equal(1, pfs.m_1DTL);
 
             CheckBox include2D = Ui.Find<CheckBox>(page, "checkBox2DInlcude");
             Ui.Click(include2D);
