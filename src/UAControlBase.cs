@@ -71,12 +71,11 @@ namespace LANNOLOR.UA.Gui
         {
             LannolorSePfsBase ds = this.Pfs;
 
-            // A null Pfs skips the loop and returns -1. Because the next test also requires
-            // this.Pfs itself to be visible, a topic is returned only when the loop never moved,
-            // so the result is Pfs's own HelpTopicId.
+            // A null Pfs skips the loop and returns -1; a hidden Pfs gives the topic of its
+            // nearest visible parent, and -1 when no parent is visible.
             while (ds != null && ds.GetVisible(0) == false)
                 ds = ds.Parent;
-            if (ds == null || !this.Pfs.GetVisible(0))
+            if (ds == null)
                 return -1;
 
             return ds.HelpTopicId;

@@ -39,13 +39,16 @@ namespace LANNOLOR.UA.Gui
                     green = 192;
                     blue = 192 - 92 * i / (gradations - 1);
                 }
-                e.Graphics.FillRectangle(new SolidBrush(Color.FromArgb(blue, blue, green)), rect);
+                using (SolidBrush brush = new SolidBrush(Color.FromArgb(blue, blue, green)))
+                    e.Graphics.FillRectangle(brush, rect);
             }
 
-            Font FrankFont = new Font(FontFamily.GenericSansSerif, 11, FontStyle.Regular);
-            SolidBrush drawBrush = new SolidBrush(Color.Black);
-            Point pos = new Point(10, 3);
-            e.Graphics.DrawString(lbTitle.Text, FrankFont, drawBrush, pos);
+            using (Font FrankFont = new Font(FontFamily.GenericSansSerif, 11, FontStyle.Regular))
+            using (SolidBrush drawBrush = new SolidBrush(Color.Black))
+            {
+                Point pos = new Point(10, 3);
+                e.Graphics.DrawString(lbTitle.Text, FrankFont, drawBrush, pos);
+            }
         }
 
 
