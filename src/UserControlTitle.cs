@@ -29,25 +29,23 @@ namespace LANNOLOR.UA.Gui
             Rectangle rect = lbTitle.ClientRectangle;
             for (int i = 0; i < gradations; ++i)
             {
-                int green = 192;
-                int blue = 192;
+                int shade = 192;
                 // A one-pixel label gets a single flat fill, which also avoids dividing by zero; a
                 // zero-width label gets no fill.
                 if (gradations != 1)
                 {
                     rect.Width = lbTitle.ClientRectangle.Right * (gradations - i) / (gradations - 1);
-                    green = 192;
-                    blue = 192 - 92 * i / (gradations - 1);
+                    shade = 192 - 92 * i / (gradations - 1);
                 }
-                using (SolidBrush brush = new SolidBrush(Color.FromArgb(blue, blue, green)))
+                using (SolidBrush brush = new SolidBrush(Color.FromArgb(shade, shade, 192)))
                     e.Graphics.FillRectangle(brush, rect);
             }
 
-            using (Font FrankFont = new Font(FontFamily.GenericSansSerif, 11, FontStyle.Regular))
+            using (Font font = new Font(FontFamily.GenericSansSerif, 11, FontStyle.Regular))
             using (SolidBrush drawBrush = new SolidBrush(Color.Black))
             {
                 Point pos = new Point(10, 3);
-                e.Graphics.DrawString(lbTitle.Text, FrankFont, drawBrush, pos);
+                e.Graphics.DrawString(lbTitle.Text, font, drawBrush, pos);
             }
         }
 
