@@ -49,7 +49,7 @@ namespace LANNOLOR.UA.Gui
         #region protected
         protected override void InitSyncRules(SyncPump syncer)
         {
-            ((SyncPoint)syncer.SyncPoints["Domain.All"]).Synced += new SyncedDelegate(OnSynced);
+            syncer.SyncPoints["Domain.All"].Synced += new SyncedDelegate(OnSynced);
 
         }
 
@@ -57,7 +57,7 @@ namespace LANNOLOR.UA.Gui
         {
             // Skips notifications this page raised itself, since the click handler refreshes its
             // own display after syncing.
-            if ((object)sender == (object)this)
+            if (sender == this)
                 return;
 
             SetData();
@@ -92,7 +92,7 @@ namespace LANNOLOR.UA.Gui
                 
                 // Passing this as sender lets OnSynced on this page ignore the notification while
                 // the other pages subscribed to Domain.All refresh.
-                Controller.Syncer.RunSynced("Domain.All", (object)this, (LannolorSePfsBase)Pfs);
+                Controller.Syncer.RunSynced("Domain.All", this, Pfs);
                 Controller.Root.IsModified = true;
                 Controller.delegateMethod();
                 // Refreshes the text box last, after the new file name is stored; like any SetData
