@@ -184,9 +184,9 @@ namespace LANNOLOR.UA.Gui
             if (!string.IsNullOrEmpty(this.textBoxHorizontalSpacing.Text) &&
                 double.TryParse(this.textBoxHorizontalSpacing.Text, out horSpacing))
             {
-                if (this.Pfs.m_honrizontalSpacing != double.Parse(this.textBoxHorizontalSpacing.Text))
+                if (this.Pfs.m_honrizontalSpacing != horSpacing)
                 {
-                    this.Pfs.m_honrizontalSpacing = double.Parse(this.textBoxHorizontalSpacing.Text);
+                    this.Pfs.m_honrizontalSpacing = horSpacing;
                     this.Controller.Root.IsModified = true;
                     this.Controller.delegateMethod.Invoke();
                     this.Controller.Syncer.RunSynced("Outputs.All", this, this.Pfs);
@@ -201,14 +201,14 @@ namespace LANNOLOR.UA.Gui
         /// <param name="e">The <see cref="EventArgs" /> instance containing the event data.</param>
         private void textBoxVerticalSpacing_TextChanged(object sender, EventArgs e)
         {
-            double horSpacing;
+            double verSpacing;
 
             if (!string.IsNullOrEmpty(this.textBoxVerticalSpacing.Text) &&
-                double.TryParse(this.textBoxVerticalSpacing.Text, out horSpacing))
+                double.TryParse(this.textBoxVerticalSpacing.Text, out verSpacing))
             {
-                if (this.Pfs.m_verticalSpacing != double.Parse(this.textBoxVerticalSpacing.Text))
+                if (this.Pfs.m_verticalSpacing != verSpacing)
                 {
-                    this.Pfs.m_verticalSpacing = double.Parse(this.textBoxVerticalSpacing.Text);
+                    this.Pfs.m_verticalSpacing = verSpacing;
                     this.Controller.Root.IsModified = true;
                     this.Controller.delegateMethod.Invoke();
                     this.Controller.Syncer.RunSynced("Outputs.All", this, this.Pfs);
@@ -223,14 +223,14 @@ namespace LANNOLOR.UA.Gui
         /// <param name="e">The <see cref="EventArgs" /> instance containing the event data.</param>
         private void textBoxVerticalMaximum_TextChanged(object sender, EventArgs e)
         {
-            double horSpacing;
+            double verMaximum;
 
             if (!string.IsNullOrEmpty(this.textBoxVerticalMaximum.Text) &&
-                double.TryParse(this.textBoxVerticalMaximum.Text, out horSpacing))
+                double.TryParse(this.textBoxVerticalMaximum.Text, out verMaximum))
             {
-                if (this.Pfs.m_verticalMaximum != double.Parse(this.textBoxVerticalMaximum.Text))
+                if (this.Pfs.m_verticalMaximum != verMaximum)
                 {
-                    this.Pfs.m_verticalMaximum = double.Parse(this.textBoxVerticalMaximum.Text);
+                    this.Pfs.m_verticalMaximum = verMaximum;
                     this.Controller.Root.IsModified = true;
                     this.Controller.delegateMethod.Invoke();
                     this.Controller.Syncer.RunSynced("Outputs.All", this, this.Pfs);

@@ -79,12 +79,12 @@ namespace LANNOLOR.UA.Gui
         // overall depth
         private void textBoxOverallDepth_TextChanged(object sender, EventArgs e)
         {
-            double overallDepth = 0.0;
+            double overallDepth;
             if (double.TryParse(this.textBoxOverallDepth.Text, out overallDepth))
             {
-                if (this.Pfs.m_OverallDepth != double.Parse(this.textBoxOverallDepth.Text))
+                if (this.Pfs.m_OverallDepth != overallDepth)
                 {
-                    this.Pfs.m_OverallDepth = double.Parse(this.textBoxOverallDepth.Text);
+                    this.Pfs.m_OverallDepth = overallDepth;
                     this.Controller.Root.IsModified = true;
                     this.Controller.delegateMethod.Invoke();
                 }
@@ -95,12 +95,12 @@ namespace LANNOLOR.UA.Gui
 
         private void textBoxMinDepth_TextChanged(object sender, EventArgs e)
         {
-            double minDepth = 0.0;
+            double minDepth;
             if (double.TryParse(this.textBoxMinDepth.Text, out minDepth))
             {
-                if (this.Pfs.m_MinDepth != double.Parse(this.textBoxMinDepth.Text))
+                if (this.Pfs.m_MinDepth != minDepth)
                 {
-                    this.Pfs.m_MinDepth = double.Parse(this.textBoxMinDepth.Text);
+                    this.Pfs.m_MinDepth = minDepth;
                     this.Controller.Root.IsModified = true;
                     this.Controller.delegateMethod.Invoke();
                 }

@@ -300,7 +300,7 @@ namespace LANNOLOR.UA.Gui
 
         private void dataGridViewSeabed_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            double tem = 0;
+            double value;
             // ColumnIndex above 0 skips the label column, and grid column c maps to list item c-1.
             if (e.ColumnIndex > 0 && e.ColumnIndex < Pfs.Count + 2)
             {
@@ -322,11 +322,11 @@ namespace LANNOLOR.UA.Gui
                         // double.TryParse reads the cell text in the current culture; a parsed
                         // value is written only when it differs from the stored one, so retyping
                         // the same number changes nothing.
-                        if (double.TryParse(dataGridViewSeabed[e.ColumnIndex, 1].Value.ToString(), out tem) == true)
+                        if (double.TryParse(dataGridViewSeabed[e.ColumnIndex, 1].Value.ToString(), out value))
                         {
-                            if (Pfs[e.ColumnIndex - 1].m_LayerThickness != double.Parse(dataGridViewSeabed[e.ColumnIndex, 1].Value.ToString()))
+                            if (Pfs[e.ColumnIndex - 1].m_LayerThickness != value)
                             {
-                                Pfs[e.ColumnIndex - 1].m_LayerThickness = double.Parse(dataGridViewSeabed[e.ColumnIndex, 1].Value.ToString());
+                                Pfs[e.ColumnIndex - 1].m_LayerThickness = value;
                                 //GUI20110215
                                 Controller.Root.IsModified = true;
                                 Controller.delegateMethod();
@@ -343,11 +343,11 @@ namespace LANNOLOR.UA.Gui
                     // Rows 2 to 4 repeat the thickness pattern for density, compressional wave
                     // speed and compressional attenuation.
                     case 2:
-                        if (double.TryParse(dataGridViewSeabed[e.ColumnIndex, 2].Value.ToString(), out tem) == true)
+                        if (double.TryParse(dataGridViewSeabed[e.ColumnIndex, 2].Value.ToString(), out value))
                         {
-                            if (Pfs[e.ColumnIndex - 1].m_Density != double.Parse(dataGridViewSeabed[e.ColumnIndex, 2].Value.ToString()))
+                            if (Pfs[e.ColumnIndex - 1].m_Density != value)
                             {
-                                Pfs[e.ColumnIndex - 1].m_Density = double.Parse(dataGridViewSeabed[e.ColumnIndex, 2].Value.ToString());
+                                Pfs[e.ColumnIndex - 1].m_Density = value;
                                 //GUI20110215
                                 Controller.Root.IsModified = true;
                                 Controller.delegateMethod();
@@ -360,11 +360,11 @@ namespace LANNOLOR.UA.Gui
                         }
                         break;
                     case 3:
-                        if (double.TryParse(dataGridViewSeabed[e.ColumnIndex, 3].Value.ToString(), out tem) == true)
+                        if (double.TryParse(dataGridViewSeabed[e.ColumnIndex, 3].Value.ToString(), out value))
                         {
-                            if (Pfs[e.ColumnIndex - 1].m_CompressWaveSpeed != double.Parse(dataGridViewSeabed[e.ColumnIndex, 3].Value.ToString()))
+                            if (Pfs[e.ColumnIndex - 1].m_CompressWaveSpeed != value)
                             {
-                                Pfs[e.ColumnIndex - 1].m_CompressWaveSpeed = double.Parse(dataGridViewSeabed[e.ColumnIndex, 3].Value.ToString());
+                                Pfs[e.ColumnIndex - 1].m_CompressWaveSpeed = value;
                                 //GUI20110215
                                 Controller.Root.IsModified = true;
                                 Controller.delegateMethod();
@@ -377,11 +377,11 @@ namespace LANNOLOR.UA.Gui
                         }
                         break;
                     case 4:
-                        if (double.TryParse(dataGridViewSeabed[e.ColumnIndex, 4].Value.ToString(), out tem) == true)
+                        if (double.TryParse(dataGridViewSeabed[e.ColumnIndex, 4].Value.ToString(), out value))
                         {
-                            if (Pfs[e.ColumnIndex - 1].m_CompressAttenuation != double.Parse(dataGridViewSeabed[e.ColumnIndex, 4].Value.ToString()))
+                            if (Pfs[e.ColumnIndex - 1].m_CompressAttenuation != value)
                             {
-                                Pfs[e.ColumnIndex - 1].m_CompressAttenuation = double.Parse(dataGridViewSeabed[e.ColumnIndex, 4].Value.ToString());
+                                Pfs[e.ColumnIndex - 1].m_CompressAttenuation = value;
                                 //GUI20110215
                                 Controller.Root.IsModified = true;
                                 Controller.delegateMethod();

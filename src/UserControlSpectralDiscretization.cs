@@ -102,7 +102,7 @@ namespace LANNOLOR.UA.Gui
 
         private void comboBoxType_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if ((Pfs.m_type != comboBoxType.SelectedIndex + 1))
+            if (Pfs.m_type != comboBoxType.SelectedIndex + 1)
             {
                 Controller.Root.IsModified = true;
                 Controller.delegateMethod();
@@ -191,7 +191,7 @@ namespace LANNOLOR.UA.Gui
         {
             double parsedValue;
             if (Double.TryParse(textBoxMini.Text, out parsedValue))
-                Pfs.m_minFrequency = Double.Parse(textBoxMini.Text);
+                Pfs.m_minFrequency = parsedValue;
             else
                 Controller.Syncer.RunSynced("SpectralDiscretization.All", this, Pfs);          
         }
@@ -200,7 +200,7 @@ namespace LANNOLOR.UA.Gui
         {
             double parsedValue;
             if (Double.TryParse(textBoxMax.Text, out parsedValue))
-                Pfs.m_maxFrequency = Double.Parse(textBoxMax.Text);
+                Pfs.m_maxFrequency = parsedValue;
             else            
                 Controller.Syncer.RunSynced("SpectralDiscretization.All", this, Pfs);            
         }

@@ -182,12 +182,12 @@ namespace LANNOLOR.UA.Gui
 
 		private void textBoxSoundspeed_TextChanged(object sender, EventArgs e)
 		{
-			double x = 0;
-			if (Double.TryParse(this.textBoxSoundspeed.Text, out x))
+			double soundSpeed;
+			if (Double.TryParse(this.textBoxSoundspeed.Text, out soundSpeed))
 			{
-				if (this.Pfs.m_SoundSpeed != double.Parse(this.textBoxSoundspeed.Text))
+				if (this.Pfs.m_SoundSpeed != soundSpeed)
 				{
-					this.Pfs.m_SoundSpeed = double.Parse(this.textBoxSoundspeed.Text);
+					this.Pfs.m_SoundSpeed = soundSpeed;
 					this.Controller.Root.IsModified = true;
 					this.Controller.delegateMethod();
 				}
@@ -197,12 +197,12 @@ namespace LANNOLOR.UA.Gui
 
 		private void textBoxAttenAttenuation_TextChanged(object sender, EventArgs e)
 		{
-			double x = 0;
-			if (Double.TryParse(this.textBoxAttenAttenuation.Text, out x))
+			double attenuation;
+			if (Double.TryParse(this.textBoxAttenAttenuation.Text, out attenuation))
 			{
-				if (this.Pfs.m_Attenuation != double.Parse(this.textBoxAttenAttenuation.Text))
+				if (this.Pfs.m_Attenuation != attenuation)
 				{
-					this.Pfs.m_Attenuation = double.Parse(this.textBoxAttenAttenuation.Text);
+					this.Pfs.m_Attenuation = attenuation;
 					this.Controller.Root.IsModified = true;
 					this.Controller.delegateMethod();
 				}
@@ -212,12 +212,12 @@ namespace LANNOLOR.UA.Gui
 
 		private void textBoxAttenTemperature_TextChanged(object sender, EventArgs e)
 		{
-			double x = 0;
-			if (Double.TryParse(this.textBoxAttenTemperature.Text, out x))
+			double temperature;
+			if (Double.TryParse(this.textBoxAttenTemperature.Text, out temperature))
 			{
-				if (this.Pfs.m_Temperature != double.Parse(this.textBoxAttenTemperature.Text))
+				if (this.Pfs.m_Temperature != temperature)
 				{
-					this.Pfs.m_Temperature = double.Parse(this.textBoxAttenTemperature.Text);
+					this.Pfs.m_Temperature = temperature;
 					this.Controller.Root.IsModified = true;
 					this.Controller.delegateMethod();
 				}
@@ -227,12 +227,12 @@ namespace LANNOLOR.UA.Gui
 
 		private void textBoxAttenSalinity_TextChanged(object sender, EventArgs e)
 		{
-			double x = 0;
-			if (Double.TryParse(this.textBoxAttenSalinity.Text, out x))
+			double salinity;
+			if (Double.TryParse(this.textBoxAttenSalinity.Text, out salinity))
 			{
-				if (this.Pfs.m_Salinity != double.Parse(this.textBoxAttenSalinity.Text))
+				if (this.Pfs.m_Salinity != salinity)
 				{
-					this.Pfs.m_Salinity = double.Parse(this.textBoxAttenSalinity.Text);
+					this.Pfs.m_Salinity = salinity;
 					this.Controller.Root.IsModified = true;
 					this.Controller.delegateMethod();
 				}
@@ -242,12 +242,12 @@ namespace LANNOLOR.UA.Gui
 
 		private void textBoxAttenPH_TextChanged(object sender, EventArgs e)
 		{
-			double x = 0;
-			if (Double.TryParse(this.textBoxAttenPH.Text, out x))
+			double pH;
+			if (Double.TryParse(this.textBoxAttenPH.Text, out pH))
 			{
-				if (this.Pfs.m_pH != double.Parse(this.textBoxAttenPH.Text))
+				if (this.Pfs.m_pH != pH)
 				{
-					this.Pfs.m_pH = double.Parse(this.textBoxAttenPH.Text);
+					this.Pfs.m_pH = pH;
 					this.Controller.Root.IsModified = true;
 					this.Controller.delegateMethod();
 				}
