@@ -74,8 +74,8 @@ namespace LANNOLOR.UA.Gui
 		{
             // The title is written before the base call, which may render it; for example three
             // layers give "Seabed(3)" in title slot 0.
-            string largeSeabed = "Seabed(" + Pfs.Count.ToString() + ")";
-            Pfs.SetTitle(0, largeSeabed);
+            string title = "Seabed(" + Pfs.Count.ToString() + ")";
+            Pfs.SetTitle(0, title);
 
             base.SetDataCore();
             
@@ -91,27 +91,27 @@ namespace LANNOLOR.UA.Gui
             dataGridViewSeabed.Columns.Clear();
             dataGridViewSeabed.DataSource = null;
             dataGridViewSeabed.Refresh();
-            DataGridViewTextBoxColumn col = new DataGridViewTextBoxColumn();
-            col.Name = "items";
-            col.HeaderText = "";
-            dataGridViewSeabed.Columns.Add(col);
+            DataGridViewTextBoxColumn colItems = new DataGridViewTextBoxColumn();
+            colItems.Name = "items";
+            colItems.HeaderText = "";
+            dataGridViewSeabed.Columns.Add(colItems);
 
             // Layer columns are numbered from 1, so list item i becomes column "Layer(i+1)" at
             // grid index i+1.
             for (int i = 0; i < Pfs.Count; i++)
             {
-                DataGridViewTextBoxColumn col0 = new DataGridViewTextBoxColumn();
-                col0.Name = "Layer" + (i + 1).ToString();
-                col0.HeaderText = "Layer" + (i + 1).ToString();
-                dataGridViewSeabed.Columns.Add(col0);
+                DataGridViewTextBoxColumn colLayer = new DataGridViewTextBoxColumn();
+                colLayer.Name = "Layer" + (i + 1).ToString();
+                colLayer.HeaderText = "Layer" + (i + 1).ToString();
+                dataGridViewSeabed.Columns.Add(colLayer);
             }
 
             // Unit is added last, at index Count+1; AddColumn inserts before it and DeleteColumn
             // removes just before it, so it stays the final column.
-            DataGridViewTextBoxColumn col1 = new DataGridViewTextBoxColumn();
-            col1.Name = "Unit";
-            col1.HeaderText = "Unit";
-            dataGridViewSeabed.Columns.Add(col1);
+            DataGridViewTextBoxColumn colUnit = new DataGridViewTextBoxColumn();
+            colUnit.Name = "Unit";
+            colUnit.HeaderText = "Unit";
+            dataGridViewSeabed.Columns.Add(colUnit);
 
             //Add 5 rows
             for (int i = 0; i < 5; i++)
@@ -187,24 +187,24 @@ namespace LANNOLOR.UA.Gui
             // A positive change appends that many layers, a negative one removes that many from
             // the end; for example a count of 2 and a spinner value of 5 give 3 new layers.
             int change = (int)numericUpDownSeabed.Value - Pfs.Count;
-            bool flag = false;
+            bool changed = false;
             if (change > 0)
             {
                 //Insert change number of Column
                 AddColumn(change);
-                flag = true;
+                changed = true;
 
             }
             else if (change < 0)
             {
                 //Delete change number of Column                
                 DeleteColumn(-change);
-                flag = true;
+                changed = true;
             }
              
-            // The flag is set only when the list changed, so a zero change, as when SetDataCore
+            // changed is set only when the list changed, so a zero change, as when SetDataCore
             // assigns the spinner, does not mark the setup modified or run the sync point.
-            if(flag)
+            if(changed)
             {
                 //GUI20110215 
                 Controller.Root.IsModified = true;
@@ -238,10 +238,10 @@ namespace LANNOLOR.UA.Gui
             }
 
             //Update title of Treeview
-            string largeSeabed = "Seabed(" + Pfs.Count.ToString() + ")";
+            string title = "Seabed(" + Pfs.Count.ToString() + ")";
             // The count may have changed, so the title is rebuilt, for example from "Seabed(2)" to
             // "Seabed(5)".
-            Pfs.SetTitle(0, largeSeabed);
+            Pfs.SetTitle(0, title);
 
             // This calls the base implementation directly, not this class's override, so the grid
             // is not rebuilt here.
@@ -265,12 +265,12 @@ namespace LANNOLOR.UA.Gui
                 SeabedItemPfs seabedPfs = new SeabedItemPfs(this.Controller.Root);
                 Pfs.Add(seabedPfs);
 
-                DataGridViewTextBoxColumn col0 = new DataGridViewTextBoxColumn();
-                col0.Name = "Layer" + (columnIndex + i + 1).ToString();
-                col0.HeaderText = "Layer" + (columnIndex + i + 1).ToString();
+                DataGridViewTextBoxColumn colLayer = new DataGridViewTextBoxColumn();
+                colLayer.Name = "Layer" + (columnIndex + i + 1).ToString();
+                colLayer.HeaderText = "Layer" + (columnIndex + i + 1).ToString();
                 // Inserting at columnIndex+i+1 keeps new columns before Unit; with two layers and
                 // two added, Layer3 goes to 3, Layer4 to 4, and Unit moves from 3 to 5.
-                dataGridViewSeabed.Columns.Insert(columnIndex + i + 1, col0);
+                dataGridViewSeabed.Columns.Insert(columnIndex + i + 1, colLayer);
             }
 
             //Fill data
