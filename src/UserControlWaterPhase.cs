@@ -14,7 +14,6 @@ namespace LANNOLOR.UA.Gui
 		#region Construction
 
 		public UserControlWaterPhase()
-			: base()
 		{
 			this.InitializeComponent();
 			this.panelAttenFile.Location = new System.Drawing.Point(17, 80);
