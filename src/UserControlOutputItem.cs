@@ -518,56 +518,52 @@ namespace LANNOLOR.UA.Gui
 
         private void button2DOpen_Click(object sender, System.EventArgs e)
         {
-            SaveFileDialog openFileDiaglog = new SaveFileDialog();
-            openFileDiaglog.Filter = "UA files(*.dfs2)|*.dfs2";
+            SaveFileDialog saveFileDialog = new SaveFileDialog();
+            saveFileDialog.Filter = "UA files(*.dfs2)|*.dfs2";
             if (!string.IsNullOrEmpty(Pfs.m_2DFilePath))
             {
-                string fileName = Path.GetFileName(Pfs.m_2DFilePath);
-                openFileDiaglog.FileName = fileName;
-                string dircetion = Path.GetDirectoryName(Pfs.m_2DFilePath);
-                openFileDiaglog.InitialDirectory = dircetion;
+                saveFileDialog.FileName = Path.GetFileName(Pfs.m_2DFilePath);
+                saveFileDialog.InitialDirectory = Path.GetDirectoryName(Pfs.m_2DFilePath);
             }
-            if (openFileDiaglog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            if (saveFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                Pfs.m_2DFilePath = openFileDiaglog.FileName;
+                Pfs.m_2DFilePath = saveFileDialog.FileName;
                 SetData();
                 Controller.Root.IsModified = true;
                 Controller.delegateMethod();	//表单的文件名更新；
                 Controller.Syncer.RunSynced("OutputItem.All", this, Pfs);
             }
-            openFileDiaglog.Dispose();
+            saveFileDialog.Dispose();
         }
 
         private void button1DOpen_Click(object sender, System.EventArgs e)
         {
-            SaveFileDialog openFileDiaglog = new SaveFileDialog();
-            openFileDiaglog.Filter = "UA files(*.dfs1)|*.dfs1";
+            SaveFileDialog saveFileDialog = new SaveFileDialog();
+            saveFileDialog.Filter = "UA files(*.dfs1)|*.dfs1";
             if (!string.IsNullOrEmpty(Pfs.m_1DFilePath))
             {
-                string fileName = Path.GetFileName(Pfs.m_1DFilePath);
-                openFileDiaglog.FileName = fileName;
-                string dircetion = Path.GetDirectoryName(Pfs.m_1DFilePath);
-                openFileDiaglog.InitialDirectory = dircetion;
+                saveFileDialog.FileName = Path.GetFileName(Pfs.m_1DFilePath);
+                saveFileDialog.InitialDirectory = Path.GetDirectoryName(Pfs.m_1DFilePath);
             }
-            if (openFileDiaglog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            if (saveFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                Pfs.m_1DFilePath = openFileDiaglog.FileName;
+                Pfs.m_1DFilePath = saveFileDialog.FileName;
                 SetData();
                 Controller.Root.IsModified = true;
                 Controller.delegateMethod();	//表单的文件名更新；
                 Controller.Syncer.RunSynced("OutputItem.All", this, Pfs);
             }
-            openFileDiaglog.Dispose();
+            saveFileDialog.Dispose();
         }
 
         private void dataGridView2D_CellContentClick(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
         {
-            Boolean flag = false;
+            Boolean changed = false;
             if (e.ColumnIndex != dataGridView2D.Columns["Include"].Index)
                 return;
             if (e.RowIndex == 0)
             {
-                var cell = (DataGridViewCheckBoxCell)(dataGridView2D.Rows[0].Cells["Include"]);
+                var cell = dataGridView2D.Rows[0].Cells["Include"];
                 bool checkState = Convert.ToBoolean(cell.Value);   //单元格值反转；
                 checkState = !checkState;
                 if (!checkState)
@@ -576,7 +572,7 @@ namespace LANNOLOR.UA.Gui
                     if (Pfs.m_2DTL != 0)
                     {
                         Pfs.m_2DTL = 0;
-                        flag = true;
+                        changed = true;
                     }
                 }
                 else
@@ -585,13 +581,13 @@ namespace LANNOLOR.UA.Gui
                     if (Pfs.m_2DTL != 1)
                     {
                         Pfs.m_2DTL = 1;
-                        flag = true;
+                        changed = true;
                     }
                 }
             }
             if (e.RowIndex == 1)
             {
-                var cell = (DataGridViewCheckBoxCell)(dataGridView2D.Rows[1].Cells["Include"]);
+                var cell = dataGridView2D.Rows[1].Cells["Include"];
                 bool checkState = Convert.ToBoolean(cell.Value);   //单元格值反转；
                 checkState = !checkState;
                 if (!checkState)
@@ -600,7 +596,7 @@ namespace LANNOLOR.UA.Gui
                     if (Pfs.m_2DSEL != 0)
                     {
                         Pfs.m_2DSEL = 0;
-                        flag = true;
+                        changed = true;
                     }
                 }
                 else
@@ -609,13 +605,13 @@ namespace LANNOLOR.UA.Gui
                     if (Pfs.m_2DSEL != 1)
                     {
                         Pfs.m_2DSEL = 1;
-                        flag = true;
+                        changed = true;
                     }
                 }
             }
             if (e.RowIndex == 2)
             {
-                var cell = (DataGridViewCheckBoxCell)(dataGridView2D.Rows[2].Cells["Include"]);
+                var cell = dataGridView2D.Rows[2].Cells["Include"];
                 bool checkState = Convert.ToBoolean(cell.Value);   //单元格值反转；
                 checkState = !checkState;
                 if (!checkState)
@@ -624,7 +620,7 @@ namespace LANNOLOR.UA.Gui
                     if (Pfs.m_2DTLOverall != 0)
                     {
                         Pfs.m_2DTLOverall = 0;
-                        flag = true;
+                        changed = true;
                     }
                 }
                 else
@@ -633,13 +629,13 @@ namespace LANNOLOR.UA.Gui
                     if (Pfs.m_2DTLOverall != 1)
                     {
                         Pfs.m_2DTLOverall = 1;
-                        flag = true;
+                        changed = true;
                     }
                 }
             }
             if (e.RowIndex == 3)
             {
-                var cell = (DataGridViewCheckBoxCell)(dataGridView2D.Rows[3].Cells["Include"]);
+                var cell = dataGridView2D.Rows[3].Cells["Include"];
                 bool checkState = Convert.ToBoolean(cell.Value);   //单元格值反转；
                 checkState = !checkState;
                 if (!checkState)
@@ -648,7 +644,7 @@ namespace LANNOLOR.UA.Gui
                     if (Pfs.m_2DSELOverall != 0)
                     {
                         Pfs.m_2DSELOverall = 0;
-                        flag = true;
+                        changed = true;
                     }
                 }
                 else
@@ -657,11 +653,11 @@ namespace LANNOLOR.UA.Gui
                     if (Pfs.m_2DSELOverall != 1)
                     {
                         Pfs.m_2DSELOverall = 1;
-                        flag = true;
+                        changed = true;
                     }
                 }
             }
-            if (flag)
+            if (changed)
             {
                 Controller.Root.IsModified = true;
                 Controller.delegateMethod();	//表单的文件名更新；
@@ -670,12 +666,12 @@ namespace LANNOLOR.UA.Gui
 
         private void dataGridView1D_CellContentClick(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
         {
-            Boolean flag = false;
+            Boolean changed = false;
             if (e.ColumnIndex != dataGridView1D.Columns["IncludeLine"].Index)
                 return;
             if (e.RowIndex == 0)
             {
-                var cell = (DataGridViewCheckBoxCell)(dataGridView1D.Rows[0].Cells["IncludeLine"]);
+                var cell = dataGridView1D.Rows[0].Cells["IncludeLine"];
                 bool checkState = Convert.ToBoolean(cell.Value);   //单元格值反转；
                 checkState = !checkState;
                 if (!checkState)
@@ -684,7 +680,7 @@ namespace LANNOLOR.UA.Gui
                     if (Pfs.m_1DTL != 0)
                     {
                         Pfs.m_1DTL = 0;
-                        flag = true;
+                        changed = true;
                     }
                 }
                 else
@@ -693,13 +689,13 @@ namespace LANNOLOR.UA.Gui
                     if (Pfs.m_1DTL != 1)
                     {
                         Pfs.m_1DTL = 1;
-                        flag = true;
+                        changed = true;
                     }
                 }
             }
             if (e.RowIndex == 1)
             {
-                var cell = (DataGridViewCheckBoxCell)(dataGridView1D.Rows[1].Cells["IncludeLine"]);
+                var cell = dataGridView1D.Rows[1].Cells["IncludeLine"];
                 bool checkState = Convert.ToBoolean(cell.Value);   //单元格值反转；
                 checkState = !checkState;
                 if (!checkState)
@@ -708,7 +704,7 @@ namespace LANNOLOR.UA.Gui
                     if (Pfs.m_1DSEL != 0)
                     {
                         Pfs.m_1DSEL = 0;
-                        flag = true;
+                        changed = true;
                     }
                 }
                 else
@@ -717,13 +713,13 @@ namespace LANNOLOR.UA.Gui
                     if (Pfs.m_1DSEL != 1)
                     {
                         Pfs.m_1DSEL = 1;
-                        flag = true;
+                        changed = true;
                     }
                 }
             }
             if (e.RowIndex == 2)
             {
-                var cell = (DataGridViewCheckBoxCell)(dataGridView1D.Rows[2].Cells["IncludeLine"]);
+                var cell = dataGridView1D.Rows[2].Cells["IncludeLine"];
                 bool checkState = Convert.ToBoolean(cell.Value);   //单元格值反转；
                 checkState = !checkState;
                 if (!checkState)
@@ -732,7 +728,7 @@ namespace LANNOLOR.UA.Gui
                     if (Pfs.m_1DTLOverall != 0)
                     {
                         Pfs.m_1DTLOverall = 0;
-                        flag = true;
+                        changed = true;
                     }
                 }
                 else
@@ -741,13 +737,13 @@ namespace LANNOLOR.UA.Gui
                     if (Pfs.m_1DTLOverall != 1)
                     {
                         Pfs.m_1DTLOverall = 1;
-                        flag = true;
+                        changed = true;
                     }
                 }
             }
             if (e.RowIndex == 3)
             {
-                var cell = (DataGridViewCheckBoxCell)(dataGridView1D.Rows[3].Cells["IncludeLine"]);
+                var cell = dataGridView1D.Rows[3].Cells["IncludeLine"];
                 bool checkState = Convert.ToBoolean(cell.Value);   //单元格值反转；
                 checkState = !checkState;
                 if (!checkState)
@@ -756,7 +752,7 @@ namespace LANNOLOR.UA.Gui
                     if (Pfs.m_1DDepthTLOverall != 0)
                     {
                         Pfs.m_1DDepthTLOverall = 0;
-                        flag = true;
+                        changed = true;
                     }
                 }
                 else
@@ -765,13 +761,13 @@ namespace LANNOLOR.UA.Gui
                     if (Pfs.m_1DDepthTLOverall != 1)
                     {
                         Pfs.m_1DDepthTLOverall = 1;
-                        flag = true;
+                        changed = true;
                     }
                 }
             }
             if (e.RowIndex == 4)
             {
-                var cell = (DataGridViewCheckBoxCell)(dataGridView1D.Rows[4].Cells["IncludeLine"]);
+                var cell = dataGridView1D.Rows[4].Cells["IncludeLine"];
                 bool checkState = Convert.ToBoolean(cell.Value);   //单元格值反转；
                 checkState = !checkState;
                 if (!checkState)
@@ -780,7 +776,7 @@ namespace LANNOLOR.UA.Gui
                     if (Pfs.m_1DSELOverall != 0)
                     {
                         Pfs.m_1DSELOverall = 0;
-                        flag = true;
+                        changed = true;
                     }
                 }
                 else
@@ -789,11 +785,11 @@ namespace LANNOLOR.UA.Gui
                     if (Pfs.m_1DSELOverall != 1)
                     {
                         Pfs.m_1DSELOverall = 1;
-                        flag = true;
+                        changed = true;
                     }
                 }
             }
-            if (flag)
+            if (changed)
             {
                 Controller.Root.IsModified = true;
                 Controller.delegateMethod();	//表单的文件名更新；
